@@ -145,18 +145,24 @@ public class GameTests
 		Assert.Equal("NewMenu", Engine.scene);
 	}
 
+	// Prev on the first page, then Next and Prev once more than there are pages to go.
+	static void AssertPagesStop(string panel, string next, string prev, float last)
+	{
+		Run(prev, "wait 1");
+		Assert.Equal(0, Position(panel).x);
+		for (int press = 0; press <= -last / 1000; press++)
+			Run(next, "wait 1");
+		Assert.Equal(last, Position(panel).x);
+		for (int press = 0; press <= -last / 1000; press++)
+			Run(prev, "wait 1");
+		Assert.Equal(0, Position(panel).x);
+	}
+
 	[Fact]
 	public void ThemePagesStopAtTheEnds()
 	{
 		ToThemes();
-		Run("ThemeSelPrev", "wait 1");
-		Assert.Equal(0, Position("Themes").x);
-		for (int press = 0; press < 4; press++)
-			Run("ThemeSelNext", "wait 1");
-		Assert.Equal(-3000, Position("Themes").x);
-		for (int press = 0; press < 4; press++)
-			Run("ThemeSelPrev", "wait 1");
-		Assert.Equal(0, Position("Themes").x);
+		AssertPagesStop("Themes", "ThemeSelNext", "ThemeSelPrev", -3000);
 	}
 
 	[Fact]
@@ -188,14 +194,8 @@ public class GameTests
 	public void LevelPagesStopAtTheEnds()
 	{
 		ToThemes();
-		Run("Theme1Sel", "wait 0.3", "LvlSelPrev", "wait 1");
-		Assert.Equal(0, Position("Levels").x);
-		for (int press = 0; press < 5; press++)
-			Run("LvlSelNext", "wait 1");
-		Assert.Equal(-4000, Position("Levels").x);
-		for (int press = 0; press < 5; press++)
-			Run("LvlSelPrev", "wait 1");
-		Assert.Equal(0, Position("Levels").x);
+		Run("Theme1Sel", "wait 0.3");
+		AssertPagesStop("Levels", "LvlSelNext", "LvlSelPrev", -4000);
 	}
 
 	[Fact]
