@@ -69,8 +69,8 @@ public class MenuPageAnims : MonoBehaviour {
 
 		void SetCharScale2 ()
 		{
-				iTween.ScaleTo(Char1, iTween.Hash("x", .5f , "y", .5f , "time", 1.5f , "delay", 0f, "easetype", iTween.EaseType.linear));
-				iTween.ScaleTo(Char2, iTween.Hash("x", .55f , "y", .55f , "time", 1.5f , "delay", 0f, "easetype", iTween.EaseType.linear));
+				iTween.ScaleTo(Char1, iTween.Hash("x", .5f , "y", .5f , "time", .8f , "delay", .1f, "easetype", iTween.EaseType.linear));
+				iTween.ScaleTo(Char2, iTween.Hash("x", .55f , "y", .55f , "time", .8f , "delay", .1f, "easetype", iTween.EaseType.linear));
 				Invoke("SetCharScale1", .9f);
 		}
 }
