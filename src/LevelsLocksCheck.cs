@@ -106,7 +106,7 @@ public class LevelsLocksCheck : MonoBehaviour {
 		void MoveLevels ()
 		{
 			int curStage = PlayerPrefs.GetInt("TotalUnlockedLevels");
-			GameObject themes = GameObject.Find("Levels");
+			GameObject levels = GameObject.Find("Levels");
 			// Page = (curStage - 1) % 5 and x = -1000 * page. For example, 13 gives page 2, x =
 			// -2000. The theme is not checked, so an earlier theme opens on that same page. Values
 			// of 0 or above 20 leave the panel where it is.
@@ -114,23 +114,23 @@ public class LevelsLocksCheck : MonoBehaviour {
 			{
 				// A 0.1 s tween lands the panel on its page almost at once. These positions are
 				// the exact stops that LvlSelNext and LvlSelPrev compare against.
-				iTween.MoveTo(themes, iTween.Hash( "x", 0,  "time", .1f , "islocal",true, "easetyle", iTween.EaseType.linear));
+				iTween.MoveTo(levels, iTween.Hash( "x", 0,  "time", .1f , "islocal",true, "easetyle", iTween.EaseType.linear));
 			}
 			else if(curStage == 2 || curStage == 7 || curStage == 12 || curStage == 17)
 			{
-				iTween.MoveTo(themes, iTween.Hash("x", -1000,  "time", .1f , "islocal",true, "easetyle", iTween.EaseType.linear));
+				iTween.MoveTo(levels, iTween.Hash("x", -1000,  "time", .1f , "islocal",true, "easetyle", iTween.EaseType.linear));
 			}
 			else if(curStage == 3 || curStage == 8 || curStage == 13 || curStage == 18)
 			{
-				iTween.MoveTo(themes, iTween.Hash("x", -2000,  "time", .1f , "islocal",true, "easetyle", iTween.EaseType.linear));
+				iTween.MoveTo(levels, iTween.Hash("x", -2000,  "time", .1f , "islocal",true, "easetyle", iTween.EaseType.linear));
 			}
 			else if(curStage == 4 || curStage == 9 || curStage == 14 || curStage == 19)
 			{
-				iTween.MoveTo(themes, iTween.Hash("x", -3000,  "time", .1f , "islocal",true, "easetyle", iTween.EaseType.linear));
+				iTween.MoveTo(levels, iTween.Hash("x", -3000,  "time", .1f , "islocal",true, "easetyle", iTween.EaseType.linear));
 			}
 			else if(curStage == 5 || curStage == 10 || curStage == 15 || curStage == 20)
 			{
-				iTween.MoveTo(themes, iTween.Hash("x", -4000,  "time", .1f , "islocal",true, "easetyle", iTween.EaseType.linear));
+				iTween.MoveTo(levels, iTween.Hash("x", -4000,  "time", .1f , "islocal",true, "easetyle", iTween.EaseType.linear));
 			}
 
 				
